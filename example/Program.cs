@@ -31,6 +31,8 @@ public static class Program
 		Set(site, "Website", args.Length > 0 ? args[0] : "");
 		var scene = new[] { title, button, monster, child, link };
 		var mouse = new Dictionary<string, string> { ["over"] = "OnMouseOver", ["click"] = "OnMouseDown", ["leave"] = "OnMouseExit" };
+		var pressed = button.GetComponent<Animator>();
+		var anim = child.GetComponent<Animator>();
 		foreach (var o in scene) o.SendMessage("Start");
 
 		string line;
@@ -49,8 +51,7 @@ public static class Program
 			Input.Hold(held);
 			foreach (var o in scene) o.SendMessage("FixedUpdate");
 			foreach (var o in scene) o.SendMessage("Update");
-			var anim = child.GetComponent<Animator>();
-			Console.WriteLine($"Pressed={button.GetComponent<Animator>().GetBool("Pressed")} " +
+			Console.WriteLine($"Pressed={pressed.GetBool("Pressed")} " +
 				string.Join(" ", new[] { "Idle", "Walk", "Jump", "InAir", "Landing", "Fall" }.Select(n => $"{n}={anim.GetBool(n)}")) +
 				$" Text={text.color}");
 		}
