@@ -49,7 +49,7 @@ public class GameTests
 	{
 		Assert.True(Mathfx.IsZero(-1e-7f));
 		Assert.False(Mathfx.IsZero(1e-5f));
-		Assert.True(Mathfx.IsEqual(1f, 1f + 1e-7f));
+		Assert.True(Mathfx.IsEqual(1f, 1f + 5e-7f));
 		Assert.False(Mathfx.IsEqual(1f, 1.001f));
 		Assert.Equal(1, Mathfx.Sign(0f));
 		Assert.Equal(-1, Mathfx.Sign(-2f));
