@@ -20,6 +20,6 @@ public static class Mathfx
 	/// </summary>
 	public static int Sign(float Value)
 	{
-		return Value < 0.0f? (-1): (1);
+		return Value < 0.0f ? -1 : 1;
 	}
 }
