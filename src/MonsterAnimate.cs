@@ -13,7 +13,7 @@ public class MonsterAnimate : MonoBehaviour
 	/// <summary>
 	/// Cache for movemnet mode of monster
 	/// </summary>
-	private MonsterMovement mm;
+	private MonsterMovement Movement;
 	#endregion
 
 	#region Unity Callbacks
@@ -26,7 +26,7 @@ public class MonsterAnimate : MonoBehaviour
 
 		//Since mbehaviour is attached to child of parent, we need reference
 		//to the myMovement
-		mm = transform.parent.GetComponent<MonsterMovement>();
+		Movement = transform.parent.GetComponent<MonsterMovement>();
 	}
 
 	/// <summary>
@@ -50,12 +50,12 @@ public class MonsterAnimate : MonoBehaviour
 	/// </summary>
 	protected void FixedUpdate()
 	{
-		anim.SetBool(Hash("Idle"), mm.IsIdle);
-		anim.SetBool(Hash("Walk"), mm.IsWalking);
-		anim.SetBool(Hash("Jump"), mm.IsJumping);
-		anim.SetBool(Hash("InAir"), mm.IsInAir);
-		anim.SetBool(Hash("Landing"), mm.IsLanding);
-		anim.SetBool(Hash("Fall"), mm.IsFalling);
+		anim.SetBool(Hash("Idle"), Movement.IsIdle);
+		anim.SetBool(Hash("Walk"), Movement.IsWalking);
+		anim.SetBool(Hash("Jump"), Movement.IsJumping);
+		anim.SetBool(Hash("InAir"), Movement.IsInAir);
+		anim.SetBool(Hash("Landing"), Movement.IsLanding);
+		anim.SetBool(Hash("Fall"), Movement.IsFalling);
 	}
 	#endregion
 }
